@@ -1,26 +1,26 @@
-using Taldario.Net.Pop3;
-using Taldario.Net.Smtp;
 using Xunit;
+using Pop3Reset = Taldario.Net.Pop3.Command.Reset;
+using SmtpReset = Taldario.Net.Smtp.Command.Reset;
 
 public class CommandTests
 {
 	[Fact]
 	public void Pop3Reset()
 	{
-		Pop3Command reset = new Taldario.Net.Pop3.Command.Reset();
+		Pop3Reset reset = new Pop3Reset();
 		Assert.Equal("Reset", reset.GetCommandString());
-		Assert.Equal(reset, new Taldario.Net.Pop3.Command.Reset());
-		Assert.False(reset.Equals(new Taldario.Net.Smtp.Command.Reset()));
+		Assert.Equal(reset, new Pop3Reset());
+		Assert.False(reset.Equals(new SmtpReset()));
 		Assert.False(reset.Equals(null));
 	}
 
 	[Fact]
 	public void SmtpReset()
 	{
-		SmtpCommand reset = new Taldario.Net.Smtp.Command.Reset();
+		SmtpReset reset = new SmtpReset();
 		Assert.Equal("Reset", reset.GetCommandString());
-		Assert.Equal(reset, new Taldario.Net.Smtp.Command.Reset());
-		Assert.False(reset.Equals(new Taldario.Net.Pop3.Command.Reset()));
+		Assert.Equal(reset, new SmtpReset());
+		Assert.False(reset.Equals(new Pop3Reset()));
 		Assert.False(reset.Equals(null));
 	}
 }

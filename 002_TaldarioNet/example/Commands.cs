@@ -1,13 +1,12 @@
-// Example: the POP3 and SMTP Reset commands, their comparisons and the POP3 command callback.
+// Example: both Reset commands, their comparisons and the POP3 command callback.
 #:project ../src/TaldarioNet.csproj
 using Taldario.Net.Pop3;
-using Taldario.Net.Smtp;
+using Pop3Reset = Taldario.Net.Pop3.Command.Reset;
+using SmtpReset = Taldario.Net.Smtp.Command.Reset;
 
-Pop3Command pop3 = new Taldario.Net.Pop3.Command.Reset();
-SmtpCommand smtp = new Taldario.Net.Smtp.Command.Reset();
-Console.WriteLine($"POP3 {pop3.Name}: {pop3.GetCommandString()}");
-Console.WriteLine($"SMTP {smtp.Name}: {smtp.GetCommandString()}");
-Console.WriteLine($"POP3 Reset equals POP3 Reset: {pop3.Equals(new Taldario.Net.Pop3.Command.Reset())}, SMTP Reset: {pop3.Equals(smtp)}");
-Console.WriteLine($"SMTP Reset equals SMTP Reset: {smtp.Equals(new Taldario.Net.Smtp.Command.Reset())}, POP3 Reset: {smtp.Equals(pop3)}");
+Pop3Reset pop3 = new Pop3Reset();
+SmtpReset smtp = new SmtpReset();
+Console.WriteLine($"POP3 {pop3.Name} {pop3.GetCommandString()}: equals POP3 Reset {pop3.Equals(new Pop3Reset())}, SMTP Reset {pop3.Equals(smtp)}");
+Console.WriteLine($"SMTP {smtp.Name} {smtp.GetCommandString()}: equals SMTP Reset {smtp.Equals(new SmtpReset())}, POP3 Reset {smtp.Equals(pop3)}");
 Pop3CommandCallback callback = result => Console.WriteLine($"callback got a {result.GetType().Name}");
 callback(new Pop3CommandResult());
