@@ -8,7 +8,7 @@ public class CommandTests
 	public void Pop3Reset()
 	{
 		Pop3Reset reset = new Pop3Reset();
-		Assert.Equal("Reset", reset.GetCommandString());
+		Assert.Equal("RSET", reset.GetCommandString());
 		Assert.Equal(reset, new Pop3Reset());
 		Assert.False(reset.Equals(new SmtpReset()));
 		Assert.False(reset.Equals(null));
@@ -18,7 +18,7 @@ public class CommandTests
 	public void SmtpReset()
 	{
 		SmtpReset reset = new SmtpReset();
-		Assert.Equal("Reset", reset.GetCommandString());
+		Assert.Equal("RSET", reset.GetCommandString());
 		Assert.Equal(reset, new SmtpReset());
 		Assert.False(reset.Equals(new Pop3Reset()));
 		Assert.False(reset.Equals(null));

@@ -42,18 +42,19 @@ namespace VVVV.Nodes
 			foreach (ISpread<Vector3> ind in FInd) {
 				num += ind.SliceCount;
 			}
+			int n = Math.Max(Math.Max(FPos.SliceCount, FNorm.SliceCount), FTexcd.SliceCount);
 			
 			Mesh m;
 		    if(device is DeviceEx)
-		    	m = new Mesh(device, num, FPos.SliceCount, MeshFlags.Dynamic, VertexFormat.Normal | VertexFormat.Texture1 | VertexFormat.Position);
+		    	m = new Mesh(device, num, n, MeshFlags.Dynamic, VertexFormat.Normal | VertexFormat.Texture1 | VertexFormat.Position);
 		    else
-		    	m = new Mesh(device, num, FPos.SliceCount, MeshFlags.Managed, VertexFormat.Normal | VertexFormat.Texture1 | VertexFormat.Position);
+		    	m = new Mesh(device, num, n, MeshFlags.Managed, VertexFormat.Normal | VertexFormat.Texture1 | VertexFormat.Position);
 		    	
 		    
 		    // write vb
 			DataStream d = m.LockVertexBuffer(0);
 			
-			for (int i = 0; i < FPos.SliceCount; i++) {
+			for (int i = 0; i < n; i++) {
 				d.Write(FPos[i]);
 				d.Write(FNorm[i]);
 				d.Write(FTexcd[i]);

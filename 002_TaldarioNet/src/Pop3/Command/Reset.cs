@@ -12,16 +12,14 @@ namespace Taldario.Net.Pop3.Command
 		/// </summary>
 		public override string Name
 		{
-			// The name is the word "Reset", not the protocol verb RSET, and GetCommandString
-			// returns this same value.
-			get { return "Reset"; }
+			get { return "RSET"; }
 		}
 		#endregion
 
 		#region Equal用文字列取得メソッド
 		/// <summary>POP3サーバへ送るコマンドの文字列
 		/// </summary>
-		/// <returns>"Reset"</returns>
+		/// <returns>"RSET"</returns>
 		public override string GetCommandString()
 		{
 			// The returned text is the name itself, so changing Name also changes this string.
